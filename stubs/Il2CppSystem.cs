@@ -35,7 +35,7 @@ namespace Il2CppSystem.Collections.Generic
                     throw new ArgumentOutOfRangeException(nameof(index));
                 }
                 nint item = ((nint*)*Host.FieldAddress(Pointer, "_items"))[index];
-                return item == 0 ? null : (T)Activator.CreateInstance(typeof(T), item);
+                return (T)Activator.CreateInstance(typeof(T), item);
             }
         }
 

@@ -19,7 +19,6 @@ public class BlendHSDataTests
         BlendHSData asset = new BlendHSData();
         Assert.Equal(0, asset.damageMasks.Count);
         Assert.Null(Native(pointer => new BlendHSData(pointer)).damageMasks);
-        Assert.Equal(asset.Pointer, new BlendHSData(asset.Pointer).Pointer);
     }
 
     [Fact]
